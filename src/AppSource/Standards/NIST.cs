@@ -1,0 +1,19 @@
+using System.Threading.Tasks;
+using WipeLessErasure.Helpers;
+
+namespace WipeLessErasure.Standards
+{
+    public class NIST : IDEStandard
+    {
+        public async Task CreateDummyFileAsync(string filePath, long fileSize)
+        {
+            byte[] imageFileBytes = DummyFileHelper.CreateSpecialArray(fileSize / 50, (byte)0);
+
+            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, imageFileBytes);
+
+            imageFileBytes = null;
+
+            System.GC.Collect();
+        }
+    }
+}
