@@ -7,11 +7,11 @@ namespace WipeLessErasure.Standards
     {
         public async Task CreateDummyFileAsync(string filePath, long fileSize)
         {
-            byte[] imageFileBytes = DummyFileHelper.CreateSpecialArray(fileSize / 50, (byte)0);
+            byte[] zeroArray = DummyFileHelper.CreateSpecialArray(fileSize / 50, (byte)0);
 
-            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, imageFileBytes);
+            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, zeroArray);
 
-            imageFileBytes = null;
+            zeroArray = null;
 
             System.GC.Collect();
         }

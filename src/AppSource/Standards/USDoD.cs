@@ -12,23 +12,23 @@ namespace WipeLessErasure.Standards
 
             long chunckedSize = fileSize / chunckProportion;
 
-            char valueOneArray = 'A';
-            char valueTwoArray = 'C';
-            byte valueThreeArray = 0;
+            char characterValue = 'A';
+            char complementValue = 'C';
+            byte zeroValue = 0;
 
-            byte[] oneArray = DummyFileHelper.CreateSpecialArray(chunckedSize, valueThreeArray);
+            byte[] zeroArray = DummyFileHelper.CreateSpecialArray(chunckedSize, zeroValue);
 
-            byte[] onesArray = DummyFileHelper.CreateSpecialArray(chunckedSize, System.Convert.ToByte(valueOneArray));
+            byte[] characterArray = DummyFileHelper.CreateSpecialArray(chunckedSize, System.Convert.ToByte(characterValue));
 
-            byte[] complementArray = DummyFileHelper.CreateSpecialArray(chunckedSize, System.Convert.ToByte(valueTwoArray));
+            byte[] complementArray = DummyFileHelper.CreateSpecialArray(chunckedSize, System.Convert.ToByte(complementValue));
 
-            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, onesArray);
+            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, characterArray);
 
             await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, complementArray);
 
-            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, oneArray);
+            await DummyFileHelper.WriteArrayToFileAsync(filePath, fileSize, zeroArray);
 
-            onesArray = null;
+            characterArray = null;
 
             System.GC.Collect();
         }
