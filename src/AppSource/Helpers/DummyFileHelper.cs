@@ -16,14 +16,14 @@ namespace WipeLessErasure.Helpers
         /// Returns array of T
         /// </returns>
         /// <param name="length">Number of items in array</param>
-        /// <param name="n">What each item will be</param>
-        public static T[] CreateSpecialArray<T>(long length, T n)
+        /// <param name="value">What each item will be</param>
+        public static T[] CreateSpecialArray<T>(long length, T value)
         {
             T[] arrayToFill = new T[length];
 
             for (int i = 0; i < arrayToFill.Length; i++)
             {
-                arrayToFill[i] = n;
+                arrayToFill[i] = value;
             }
 
             return arrayToFill;
@@ -55,11 +55,11 @@ namespace WipeLessErasure.Helpers
                 bufferSize: 8192,
                 options: FileOptions.WriteThrough))
                 using (Stream bufferedStream = new BufferedStream(fileStream))
-                using (BinaryWriter streamWriter = new BinaryWriter(bufferedStream))
+                using (BinaryWriter binaryWriter = new BinaryWriter(bufferedStream))
                 {
                     while (fileStream.Position < fileSize)
                     {
-                        streamWriter.Write(array, 0, array.Length);
+                        binaryWriter.Write(array, 0, array.Length);
                     }
                 }
             });
