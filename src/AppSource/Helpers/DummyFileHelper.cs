@@ -35,8 +35,8 @@ namespace WipeLessErasure.Helpers
         /// <param name="length">Size of the array.</param>
         public static char[] GetRandomCharArray(int length)
         {
-            return new string(Enumerable.Repeat("ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghigklmnopqrstuvwxyz0123456789", length)
-            .Select(s => s[random.Next(s.Length)]).ToArray()).ToCharArray();
+            return Enumerable.Repeat("ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghigklmnopqrstuvwxyz0123456789", length)
+            .Select(s => s[random.Next(s.Length)]).ToArray();
         }
 
         /// <summary>
